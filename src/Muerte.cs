@@ -13,6 +13,7 @@ public class Muerte : MonoBehaviour {
 	public int vidas;
 
 	public void Start () {
+		Vidas = vidas;
 
 	}
 }

@@ -19,7 +19,7 @@ public class PlayerAnimatorShop : MonoBehaviour
     /// value.
     /// </summary>
     [System.NonSerialized]
-    public static bool Activo = false;
+    public static bool Activo = true;
 
     private float counter = 0.0f, counter2 = 2.0f;
 
