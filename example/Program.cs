@@ -3,9 +3,9 @@
 using System.Reflection;
 using UnityEngine;
 
-static class Example
+public static class Example
 {
-	static GameObject Make(string name, string tag = "Untagged", float x = 0, float y = 0, bool trigger = false)
+	public static GameObject Make(string name, string tag = "Untagged", float x = 0, float y = 0, bool trigger = false)
 	{
 		GameObject g = new GameObject(name) { tag = tag };
 		g.transform.position = new Vector3(x, y, 0);
@@ -14,10 +14,10 @@ static class Example
 	}
 
 	/// <summary>Gives every empty art, sound and object field a blank placeholder named after it, as the inspector would.</summary>
-	static T Wire<T>(T script) where T : Component
+	public static T Wire<T>(T script) where T : Component
 	{
-		foreach (FieldInfo f in typeof(T).GetFields())
-			if (f.GetValue(script) == null && typeof(Object).IsAssignableFrom(f.FieldType) && f.FieldType != typeof(Transform))
+		foreach (FieldInfo f in script.GetType().GetFields())
+			if (f.GetValue(script) == null && typeof(Object).IsAssignableFrom(f.FieldType) && !typeof(Component).IsAssignableFrom(f.FieldType))
 			{
 				Object art = f.FieldType == typeof(GameObject) ? new GameObject(f.Name) : (Object)System.Activator.CreateInstance(f.FieldType);
 				art.name = f.Name;
@@ -35,8 +35,6 @@ static class Example
 		GameObject candy = Make("Caramelo", "Caramelo", 5, 0, true);
 		Make("Pinchos", "Muerte", 12, 0, true).layer = 9;
 		new GameObject("Vidas").AddComponent<Muerte>().vidas = 3;
-		new GameObject("MenuPausa");
-		new GameObject("Caramelos");
 
 		GameObject hero = Make("Player", "Player");
 		hero.layer = 8;

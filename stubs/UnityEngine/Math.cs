@@ -61,8 +61,6 @@ namespace UnityEngine
 
 		public static Vector3 operator *(Vector3 a, float d) => new Vector3(a.x * d, a.y * d, a.z * d);
 
-		public static Vector3 operator *(float d, Vector3 a) => a * d;
-
 		internal Numerics.Vector3 ToNumerics() => new Numerics.Vector3(x, y, z);
 
 		internal static Vector3 From(Numerics.Vector3 v) => new Vector3(v.X, v.Y, v.Z);

@@ -75,9 +75,11 @@ namespace UnityEngine
 				Host.Wake(this);
 		}
 
-		public T AddComponent<T>() where T : Component, new()
+		public T AddComponent<T>() where T : Component, new() => (T)AddComponent(typeof(T));
+
+		public Component AddComponent(Type type)
 		{
-			T component = new T();
+			Component component = (Component)Activator.CreateInstance(type);
 			Attach(component);
 			if (activeInHierarchy)
 				Host.Wake(this);

@@ -9,9 +9,6 @@ namespace UnityEngine
 	public enum RigidbodyConstraints
 	{
 		None = 0,
-		FreezePositionX = 2,
-		FreezePositionY = 4,
-		FreezePositionZ = 8,
 	}
 
 	public class Rigidbody : Component
@@ -199,16 +196,12 @@ namespace UnityEngine
 				Rigidbody body = g.rigidbody;
 				if (body != null)
 				{
-					Vector3 v = body.velocity;
 					if (!body.isKinematic)
-						v += (body.force + new Vector3(0, body.useGravity ? Gravity : 0, 0)) * dt;
-					if ((body.constraints & RigidbodyConstraints.FreezePositionX) != 0) v.x = 0;
-					if ((body.constraints & RigidbodyConstraints.FreezePositionY) != 0) v.y = 0;
-					if ((body.constraints & RigidbodyConstraints.FreezePositionZ) != 0) v.z = 0;
+					{
+						body.velocity += (body.force + new Vector3(0, body.useGravity ? Gravity : 0, 0)) * dt;
+						g.transform.position += body.velocity * dt;
+					}
 					body.force = new Vector3();
-					body.velocity = v;
-					if (!body.isKinematic)
-						g.transform.position += v * dt;
 				}
 				Rigidbody2D body2D = g.rigidbody2D;
 				if (body2D != null)
