@@ -44,9 +44,8 @@ public class PatrollingEnemies : EnemyScene
 	public void PatrollingEnemies_TurnHopFlashAndDie(Type type, string push, string turn, string hit)
 	{
 		GameObject enemy = Enemy(type, push, -5, turn, 2, "golpes", 2, "salto", 100);
-		if (type.GetField("Proximo") != null)
-			type.GetField("Proximo").SetValue(enemy.GetComponent(type), 1000f);
 		Component script = enemy.GetComponent(type);
+		type.GetField("Proximo")?.SetValue(script, 1000f);
 		Host.Frame(0.02f);
 		Assert.True(enemy.rigidbody.velocity.x < 0);
 		Touch(enemy, "Barrera");
@@ -71,13 +70,14 @@ public class PatrollingEnemies : EnemyScene
 	}
 
 	[Theory]
-	[InlineData(typeof(EnemigoHistoria))]
-	[InlineData(typeof(EnemigoVolador))]
-	[InlineData(typeof(EnemigoNormal))]
-	public void FlyersTurnOnBothAxesAndDropWhenTheyDie(Type type)
+	[InlineData(typeof(EnemigoHistoria), "y")]
+	[InlineData(typeof(EnemigoVolador), "forceY")]
+	[InlineData(typeof(EnemigoNormal), "y")]
+	public void FlyersTurnOnBothAxesAndDropWhenTheyDie(Type type, string push)
 	{
-		bool normal = type == typeof(EnemigoNormal);
-		GameObject enemy = normal ? Enemy(type, "volador", true, "y", -5, "golpes", 1) : Enemy(type, type == typeof(EnemigoVolador) ? "forceY" : "y", -5, "golpes", 1);
+		GameObject enemy = Enemy(type, push, -5, "golpes", 1);
+		if (enemy.GetComponent(type) is EnemigoNormal normal)
+			normal.volador = true;
 		Touch(enemy, "Barrera");
 		Assert.Equal(new Vector3(2, 2, 0), enemy.rigidbody.velocity);
 		Touch(enemy, "Player");

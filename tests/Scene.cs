@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -47,7 +46,7 @@ public abstract class Scene
 
 	protected static T Script<T>(GameObject g, params object[] fields) where T : Component => (T)Script(g, typeof(T), fields);
 
-	protected static object Field(Component script, string name) => script.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(script);
+	protected static object Field(Component script, string name) => script.GetType().GetField(name).GetValue(script);
 
 	protected static GameObject Hidden(GameObject g)
 	{
