@@ -77,8 +77,8 @@ public class EnemigoExpulsar : MonoBehaviour {
 				renderer.material.mainTexture = imagen1;
 		}
 		if(counter > 1){
-			// The steps below run only in the frame imagen2 is first set, so imagen3 and the
-			// counter reset depend on that frame.
+			// imagen3 and the counter reset run only in a frame that finds a texture other than
+			// imagen2.
 			if (renderer.material.mainTexture != imagen2){
 				renderer.material.mainTexture = imagen2;
 				if(counter > 2){
@@ -88,16 +88,16 @@ public class EnemigoExpulsar : MonoBehaviour {
 				if(counter > 3){
 					counter = 0;
 				}
-				
-				if(counter2 < 2){
-					renderer.material.mainTexture = imagen4;
-				}
-				// counter3 starts at 8, so the death texture is not shown at startup; after death
-				// it shows for 8 units, about 1.3 s.
-				if(counter3 < 8){
-					renderer.material.mainTexture = imagen4;
-				}
 			}
+		}
+		
+		if(counter2 < 2){
+			renderer.material.mainTexture = imagen4;
+		}
+		// counter3 starts at 8, so the death texture is not shown at startup; after death
+		// it shows for 8 units, about 1.3 s.
+		if(counter3 < 8){
+			renderer.material.mainTexture = imagen4;
 		}
 	}
 	

@@ -91,19 +91,16 @@ public class EnemigoFuego : MonoBehaviour
 			// for about half of it.
 			if (counter > 2)
 				counter = 0;
-			
-			// counter2 starts at 2 so nothing flashes at spawn. A hit resets it to 0, and imagen3
-			// shows until it reaches 1, which is about 1/6 s at frameSpeed 6.
-			if (!(counter2 >= 1))
-				this.renderer.material.mainTexture = imagen3;
-			
-			// counter3 starts at 8 and is reset to 0 on death, giving 8/6 ≈ 1.3 s of imagen3.
-			if (!(counter3 >= 8))
-				this.renderer.material.mainTexture = imagen3;
-			
-			
-			
 		}
+		
+		// counter2 starts at 2 so nothing flashes at spawn. A hit resets it to 0, and imagen3
+		// shows until it reaches 1, which is about 1/6 s at frameSpeed 6.
+		if (!(counter2 >= 1))
+			this.renderer.material.mainTexture = imagen3;
+		
+		// counter3 starts at 8 and is reset to 0 on death, giving 8/6 ≈ 1.3 s of imagen3.
+		if (!(counter3 >= 8))
+			this.renderer.material.mainTexture = imagen3;
 	}
 		
 	public void OnCollisionEnter(Collision obj)

@@ -105,7 +105,7 @@ public class EnemigoNormal : MonoBehaviour
 			
 			// The hit flash lasts until counter2 reaches 2, which is about 1/3 s at frameSpeed 6.
 			if (!(counter2 >= 2))
-					this.renderer.material.mainTexture = GolpeNormal;
+					this.renderer.material.mainTexture = GolpeCasco;
 			
 			if (counter > 2)
 					counter = 0;

@@ -112,6 +112,21 @@ public class PatrollingEnemies : EnemyScene
 		Assert.True(script.Casco.activeSelf);
 		Assert.Equal(new[] { "GolpeNormal", "Normal2", "Normal1" }, Shown(enemy, 0.7f).Take(3));
 	}
+
+	[Theory]
+	[InlineData(typeof(EnemigoNormal), 3, "GolpeCasco", 0.25f)]
+	[InlineData(typeof(EnemigoFuego), 2, "imagen3", 0.13f)]
+	[InlineData(typeof(EnemigoFuego), 1, "imagen3", 1.25f)]
+	[InlineData(typeof(EnemigoExpulsar), 1, "imagen4", 1.25f)]
+	public void HitAndDeathPicturesHoldOnEveryFrameOfTheirTime(Type type, int golpes, string picture, float seconds)
+	{
+		GameObject enemy = Enemy(type, "golpes", golpes, "Proximo", 1000f);
+		Shown(enemy, 0.2f);
+		Touch(enemy, "Player");
+		Assert.Equal(picture, Texture(enemy));
+		Assert.Equal(new[] { picture }, Shown(enemy, seconds));
+		Assert.NotEqual(new[] { picture }, Shown(enemy, 0.5f));
+	}
 }
 
 /// <summary>Job 9: the enemies that shoot.</summary>
