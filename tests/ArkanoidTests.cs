@@ -10,12 +10,14 @@ public class ArkanoidMinigame : Scene
 	public ArkanoidMinigame()
 	{
 		paddle = Make("Paleta", "Untagged", 2, -5);
+		paddle.transform.localScale = new Vector3(4, 1, 1);
 		paddle.AddComponent<Rigidbody2D>();
 		paddle.AddComponent<Rigidbody>().useGravity = false;
 		paddle.AddComponent<AudioSource>();
 		Wire(paddle.AddComponent<ArkanoidPlayerControls>());
 		ball = Make("Bola", "Untagged", 0, 3);
 		ball.transform.localScale = new Vector3(0.5f, 0.5f, 0.5f);
+		ball.collider.sharedMaterial = new PhysicMaterial { bounciness = 1 };
 		ball.AddComponent<Rigidbody2D>().isKinematic = true;
 		ball.AddComponent<AudioSource>();
 		bola = Script<ArkanoidBola>(ball, "PuntosNecesarios", 2, "fuerza", 1f, "playerObject", paddle);
@@ -23,9 +25,22 @@ public class ArkanoidMinigame : Scene
 		Hidden(bola.Cartelganar);
 	}
 
-	[Fact]
-	public void ArkanoidMinigame_TheBallLaunchesAndBricksScore()
+	static GameObject Box(string name, float x, float y, float width, float height)
 	{
+		GameObject box = Make(name, "Untagged", x, y);
+		box.transform.localScale = new Vector3(width, height, 1);
+		return box;
+	}
+
+	[Fact]
+	public void ArkanoidMinigame_ARallyBreaksTheBricksAndALostBallCostsALife()
+	{
+		Box("Pared", -6.5f, 0, 1, 20);
+		Box("Pared", 6.5f, 0, 1, 20);
+		Box("Techo", 0, 8.5f, 14, 1);
+		GameObject first = Box("Ladrillo", 4, 5, 2, 1), second = Box("Ladrillo", 4, 7, 2, 1);
+		first.AddComponent<ArkanoidGolpeado>().golpes = second.AddComponent<ArkanoidGolpeado>().golpes = 1;
+		Muerte.Vidas = 2;
 		Player.puntos = 5;
 		Host.Frame();
 		Assert.Equal(0, Player.puntos);
@@ -33,8 +48,32 @@ public class ArkanoidMinigame : Scene
 		Host.Run(2.9f);
 		Assert.True(ball.rigidbody2D.isKinematic);
 		Host.Run(0.2f);
-		Assert.False(ball.rigidbody2D.isKinematic);
 		Assert.Equal(new Vector2(2, 6), ball.rigidbody2D.velocity);
+		Host.Run(0.7f);
+		Assert.True(first == null);
+		Assert.Equal(1, Player.puntos);
+		Assert.Equal(new Vector2(3, -7), ball.rigidbody2D.velocity);
+		Input.SetTouches(new Vector2(100, 300));
+		Host.Run(0.6f);
+		Input.SetTouches();
+		Host.Run(1.2f);
+		Assert.Equal(1, Muerte.Vidas);
+		Assert.Equal(new Vector3(paddle.transform.position.x, 0, 0), ball.transform.position);
+		Assert.True(ball.rigidbody2D.isKinematic);
+		Host.Run(3.1f);
+		Assert.False(ball.rigidbody2D.isKinematic);
+		Assert.False(bola.Cartelganar.activeSelf);
+		Host.Run(5);
+		Assert.True(second == null);
+		Assert.Equal(2, Player.puntos);
+		Assert.True(bola.Cartelganar.activeSelf);
+		Assert.False(bola.Gui.activeSelf || bola.VIDAS.activeSelf || bola.Cartelmuerte.activeSelf);
+		Assert.Equal(1, Muerte.Vidas);
+	}
+
+	[Fact]
+	public void ABrickTakesGolpesHitsThenScores()
+	{
 		GameObject brick = Make("Ladrillo", "Untagged", 0, 5);
 		brick.AddComponent<ArkanoidGolpeado>().golpes = 2;
 		Touch(brick, "Bola");
@@ -43,35 +82,6 @@ public class ArkanoidMinigame : Scene
 		Touch(brick, "Bola");
 		Assert.True(brick == null);
 		Assert.Equal(1, Player.puntos);
-		Assert.False(bola.Cartelganar.activeSelf);
-		Player.puntos = 2;
-		Host.Frame();
-		Assert.True(bola.Cartelganar.activeSelf);
-		Assert.False(bola.Gui.activeSelf || bola.VIDAS.activeSelf);
-	}
-
-	[Fact]
-	public void EveryHitSpeedsTheBallUpByFuerza()
-	{
-		ball.rigidbody2D.isKinematic = false;
-		ball.rigidbody2D.velocity = new Vector2(3, -4);
-		Touch(ball, "Ladrillo");
-		Assert.Equal(new Vector2(4, -5), ball.rigidbody2D.velocity);
-	}
-
-	[Fact]
-	public void ALostBallCostsALifeAndRelaunches()
-	{
-		Muerte.Vidas = 1;
-		Host.Run(3.1f);
-		ball.transform.position = new Vector3(0, -9, 0);
-		Host.Frame();
-		Assert.Equal(0, Muerte.Vidas);
-		Assert.Equal(new Vector3(2, 0, 0), ball.transform.position);
-		Assert.True(ball.rigidbody2D.isKinematic);
-		Host.Run(3.1f);
-		Assert.False(ball.rigidbody2D.isKinematic);
-		Assert.False(bola.Cartelmuerte.activeSelf);
 	}
 
 	[Fact]

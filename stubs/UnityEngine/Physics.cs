@@ -39,9 +39,17 @@ namespace UnityEngine
 		public void AddForce(Vector2 force) => this.force += force;
 	}
 
+	/// <summary>What a scene gives a collider: the share of its speed that a body keeps, reversed, when it hits.</summary>
+	public class PhysicMaterial : Object
+	{
+		public float bounciness { get; set; }
+	}
+
 	public class Collider : Component
 	{
 		public bool isTrigger { get; set; }
+
+		public PhysicMaterial sharedMaterial { get; set; }
 
 		internal virtual Vector3 HalfSize => new Vector3(0.5f, 0.5f, 0.5f);
 
@@ -268,7 +276,10 @@ namespace UnityEngine
 			return true;
 		}
 
-		/// <summary>Pushes the moving body out along the axis of least overlap (x or y) and stops it on that axis.</summary>
+		/// <summary>
+		/// Pushes the moving body out along the axis of least overlap (x or y); on that axis it bounces
+		/// back by the larger bounciness of the two colliders, or stops with none.
+		/// </summary>
 		static void Separate(Collider a, Collider b)
 		{
 			bool moveA = Moves(a), moveB = Moves(b);
@@ -280,27 +291,29 @@ namespace UnityEngine
 			float depth = Math.Max(0, axis == 0 ? overlapX : overlapY);
 			float side = a.transform.position[axis] >= b.transform.position[axis] ? 1 : -1;
 			float share = moveA && moveB ? 0.5f : 1;
+			float bounce = Math.Max(a.sharedMaterial?.bounciness ?? 0, b.sharedMaterial?.bounciness ?? 0);
 			if (moveA)
-				PushOut(a, axis, side * depth * share);
+				PushOut(a, axis, side, depth * share, bounce);
 			if (moveB)
-				PushOut(b, axis, -side * depth * share);
+				PushOut(b, axis, -side, depth * share, bounce);
 		}
 
-		static void PushOut(Collider c, int axis, float distance)
+		/// <summary>Moves the body by depth toward side (±1); one moving against side, even when only touching, is turned back.</summary>
+		static void PushOut(Collider c, int axis, float side, float depth, float bounce)
 		{
 			Vector3 shift = new Vector3();
-			shift[axis] = distance;
+			shift[axis] = side * depth;
 			c.transform.position += shift;
-			if (c.rigidbody != null && c.rigidbody.velocity[axis] * distance < 0)
+			if (c.rigidbody != null && c.rigidbody.velocity[axis] * side < 0)
 			{
 				Vector3 v = c.rigidbody.velocity;
-				v[axis] = 0;
+				v[axis] = bounce > 0 ? -v[axis] * bounce : 0;
 				c.rigidbody.velocity = v;
 			}
-			if (c.rigidbody2D != null && c.rigidbody2D.velocity[axis] * distance < 0)
+			if (c.rigidbody2D != null && c.rigidbody2D.velocity[axis] * side < 0)
 			{
 				Vector2 v = c.rigidbody2D.velocity;
-				v[axis] = 0;
+				v[axis] = bounce > 0 ? -v[axis] * bounce : 0;
 				c.rigidbody2D.velocity = v;
 			}
 		}
