@@ -64,6 +64,8 @@ public class ShopEquiparHeadNormal : MonoBehaviour
 		// Both must hold: the cursor ray hits this object's own collider within 100 units, and
 		// Fire1 went down on this frame.
 		if (collider.Raycast(posicionRaton, out hit, 100) && Input.GetButtonDown("Fire1")){
+			// Whether this item was equipped is read before the five keys below are cleared.
+			bool puesto = PlayerPrefs.HasKey(PrefsPoner);
 			// These five keys are cleared on every click, whether this item ends up equipped or
 			// unequipped.
 			if (PlayerPrefs.HasKey("Caja") == true)
@@ -83,7 +85,7 @@ public class ShopEquiparHeadNormal : MonoBehaviour
 			
 			// Clicking an item that is already equipped removes its key and writes "Normal" in its
 			// place.
-			if (PlayerPrefs.HasKey(PrefsPoner)) {
+			if (puesto) {
 				PlayerPrefs.DeleteKey(PrefsPoner);
 				PlayerPrefs.SetInt("Normal",1);
 			}

@@ -63,6 +63,8 @@ public class ShopEquiparOjos : MonoBehaviour
 			 // "N" is set on every click. The unequip branch below removes it again, so after a
 			 // click it remains only if this item is now equipped.
 			 PlayerPrefs.SetInt("N", 1);
+			// Whether this item was equipped is read before the five keys below are replaced.
+			bool puesto = PlayerPrefs.HasKey(PrefsPoner);
 			
 			
 			// Several of these blocks may each write "Normal". That ends the same as writing it
@@ -92,9 +94,9 @@ public class ShopEquiparOjos : MonoBehaviour
 				PlayerPrefs.SetInt("Normal", 1);
 			}
 			
-			// These five deletions run before this check. If PrefsPoner names one of those keys,
-			// it is already gone here and the click equips.
-			if (PlayerPrefs.HasKey(PrefsPoner)) {
+			// The check uses the state from before the click, so an item named by one of the five
+			// keys unequips too.
+			if (puesto) {
 				PlayerPrefs.DeleteKey(PrefsPoner);
 				PlayerPrefs.DeleteKey("N");
 				Sonido3.audio.Play();

@@ -87,6 +87,29 @@ public class CostumeShop : Scene
 	}
 
 	[Fact]
+	public void AnItemNamedByAFixedKeyUnequipsToo()
+	{
+		ShopEquiparOjos eyes = Item<ShopEquiparOjos>("PrefsPoner", "Batman");
+		ShopEquiparHeadNormal hat = Item<ShopEquiparHeadNormal>("PrefsPoner", "Iron");
+		hat.transform.position = new Vector3(2, 0, 0);
+		Click(0, 0);
+		Host.Frame();
+		Assert.True(Equipped(eyes));
+		Click(0, 0);
+		Host.Frame();
+		Assert.False(Equipped(eyes));
+		Assert.False(PlayerPrefs.HasKey("N"));
+		Assert.Equal(1, Times("sound: Sonido3 plays Sonido3"));
+		Click(2, 0);
+		Host.Frame();
+		Assert.True(Equipped(hat));
+		Click(2, 0);
+		Host.Frame();
+		Assert.False(Equipped(hat));
+		Assert.True(PlayerPrefs.HasKey("Normal"));
+	}
+
+	[Fact]
 	public void TheHeroWearsTheEquippedItemOnItsFacingSide()
 	{
 		DesactivarObjetos wearing = Script<DesactivarObjetos>(new GameObject("Sombrero"), "Prefs", "Sombrero");
