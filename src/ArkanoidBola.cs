@@ -75,7 +75,7 @@ public class ArkanoidBola : MonoBehaviour {
 
 			if(Player.puntos >= PuntosNecesarios)
 			{
-				ballIsActive = !ballIsActive;
+				ballIsActive = false;
 				ballPosition.y = 20;
 				Gui.SetActive(false);
 				VIDAS.SetActive(false);

@@ -190,7 +190,7 @@ public class ArkanoidPlayerControls : MonoBehaviour {
     }
     /// <summary>
     /// While the jump zone is held and the ground below is farther than 0.74, propulsion is added
-    /// on each physics step through the 3D rigidbody, not rigidbody2D.
+    /// on each physics step through rigidbody2D.
     /// </summary>
     public virtual void FixedUpdate()
     {
@@ -208,7 +208,7 @@ public class ArkanoidPlayerControls : MonoBehaviour {
                     }
                     if (Physics.Raycast(transform.position - new Vector3(0, 0.25f, 0), new Vector3(0, -1, 0), out hit))
                         if (hit.distance > 0.74f)
-                            rigidbody.AddForce(0, propulsion, 0);
+                            rigidbody2D.AddForce(new Vector2(0, propulsion));
                 }
             }
     }

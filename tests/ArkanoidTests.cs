@@ -12,7 +12,6 @@ public class ArkanoidMinigame : Scene
 		paddle = Make("Paleta", "Untagged", 2, -5);
 		paddle.transform.localScale = new Vector3(4, 1, 1);
 		paddle.AddComponent<Rigidbody2D>();
-		paddle.AddComponent<Rigidbody>().useGravity = false;
 		paddle.AddComponent<AudioSource>();
 		Wire(paddle.AddComponent<ArkanoidPlayerControls>());
 		ball = Make("Bola", "Untagged", 0, 3);
@@ -112,5 +111,10 @@ public class ArkanoidMinigame : Scene
 		Input.SetTouches();
 		Host.Frame();
 		Assert.Equal(0, paddle.rigidbody2D.velocity.x);
+		Box("Suelo", 0, -8, 40, 1);
+		paddle.GetComponent<ArkanoidPlayerControls>().propulsion = 50;
+		Input.SetTouches(new Vector2(800, 300));
+		Host.Run(0.1f);
+		Assert.Equal(5, paddle.rigidbody2D.velocity.y, 3);
 	}
 }
