@@ -155,7 +155,8 @@ public class EnemigoBoss2 : MonoBehaviour {
 	}
 	
 	void FixedUpdate() {
-		
-		rigidbody.AddForce (x, 0.0f , 0.0f);
+		// The rigidbody is gone once the death sequence starts.
+		if (rigidbody != null)
+			rigidbody.AddForce (x, 0.0f , 0.0f);
 	}
 }

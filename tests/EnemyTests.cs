@@ -255,6 +255,7 @@ public class Bosses : EnemyScene
 		Assert.NotNull(boss);
 		Host.Run(0.2f);
 		Assert.True(boss == null);
+		Assert.Equal("", Errors);
 	}
 
 	[Fact]
@@ -273,5 +274,7 @@ public class Bosses : EnemyScene
 		Assert.False(script.cartel.activeSelf);
 		Host.Run(1.1f);
 		Assert.True(script.cartel.activeSelf);
+		Host.Run(2);
+		Assert.Equal("", Errors);
 	}
 }

@@ -11,12 +11,13 @@ using Xunit;
 /// <summary>Each test starts from an empty scene on the engine stand-in, with the scripts' shared counts at their start.</summary>
 public abstract class Scene
 {
-	readonly StringWriter printed = new StringWriter();
+	readonly StringWriter printed = new StringWriter(), errors = new StringWriter();
 
 	protected Scene()
 	{
 		Host.Reset();
 		Console.SetOut(printed);
+		Console.SetError(errors);
 		Player.puntos = 0;
 		Muerte.Vidas = 0;
 		MostrarEstrellas.Estrellitas = 0;
@@ -28,6 +29,9 @@ public abstract class Scene
 
 	/// <summary>What the stand-in printed: the sounds and animations played.</summary>
 	protected string Printed => printed.ToString();
+
+	/// <summary>The exceptions that scripts threw, which the stand-in reports and goes past.</summary>
+	protected string Errors => errors.ToString();
 
 	protected int Times(string line) => Printed.Split('\n').Count(l => l.Trim() == line);
 
