@@ -16,15 +16,15 @@ public class EnemigoNube : MonoBehaviour
 	public bool derecha;
 	private float counter = 0;
 	private float counter2 = 2;
+	private float alturaInicio;
 	public GameObject player;
 	public float deadZone;
 
 	// Use this for initialization
 	public void Start()
 	{
-		// All instances write this one key, so Update reads back whichever start height was saved
-		// last.
-		PlayerPrefs.SetFloat("enemigo", transform.position.y);
+		// Each cloud keeps its own start height, which Update goes back to.
+		alturaInicio = transform.position.y;
 	}
 
 	// Update is called once per frame
@@ -64,7 +64,7 @@ public class EnemigoNube : MonoBehaviour
 		// At exactly alturanivel both branches run and this one wins, so the saved height is used.
 		if (player.transform.position.y <= alturanivel)
 		{
-			transform.position = transform.position = new Vector3(transform.position.x, PlayerPrefs.GetFloat("enemigo"), transform.position.z);
+			transform.position = transform.position = new Vector3(transform.position.x, alturaInicio, transform.position.z);
 		}
 		if (izquierda == true)
 		{

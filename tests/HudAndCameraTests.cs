@@ -116,9 +116,15 @@ public class ChasingEnemies : Scene
 		Host.Frame();
 		Assert.Equal(new Vector3(3, 15.6f, 0), cloud.transform.position);
 		Assert.Equal(1.5f, cloud.transform.localScale.x);
+		GameObject higher = new GameObject("Nube2");
+		higher.transform.position = new Vector3(0, 6, 0);
+		higher.AddComponent<Renderer>();
+		Wire(higher.AddComponent<EnemigoNube>()).player = player;
+		Host.Frame();
 		player.transform.position = new Vector3(0, 1, 0);
 		Host.Frame();
 		Assert.Equal(2, cloud.transform.position.y);
+		Assert.Equal(6, higher.transform.position.y);
 	}
 
 	[Fact]
