@@ -164,10 +164,18 @@ public class Player : MonoBehaviour {
 	public void Update () {
 				
 		// Crushed when something tagged "Aplastar" is within 0.5 above and "terrain" within 0.5
-		// below; it checks every frame, so death effects repeat while it stays true.
-		if (Physics.Raycast (transform.position - new Vector3 (0, 0, 0), new Vector3(0, 1, 0), out hit) && hit.transform.tag == "Aplastar" && hit.distance < 0.5f &&
+		// below; once the death sign shows, the check stops, so the death plays once.
+		if (!Cartelmuerte.activeSelf && Physics.Raycast (transform.position - new Vector3 (0, 0, 0), new Vector3(0, 1, 0), out hit) && hit.transform.tag == "Aplastar" && hit.distance < 0.5f &&
 		    Physics.Raycast( transform.position - new Vector3(0,0,0), new Vector3(0,-1,0), out hit2) && hit2.transform.tag == "terrain" && hit2.distance < 0.5f 
 		    ){
+			
+			PlayerPrefs.DeleteKey("Volar");
+			
+			Caramelos.SetActive(false);
+			
+			MenuPausa.SetActive(false);
+			
+			Muerte.Vidas = 0;
 			
 			animation.Play(morir.name);
 			audio.PlayOneShot(MORIR);

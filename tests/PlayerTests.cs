@@ -114,8 +114,12 @@ public class HeroPickupsAndHazards : Scene
 		Host.Frame();
 		Assert.False(player.Cartelmuerte.activeSelf);
 		Make("Suelo", "terrain", 0, -0.95f);
-		Host.Frame();
+		Muerte.Vidas = 3;
+		Host.Run(0.5f);
 		AssertDead();
+		Assert.Equal(1, Times("sound: Player plays MORIR"));
+		Assert.Equal(0, Muerte.Vidas);
+		Assert.False(player.MenuPausa.activeSelf);
 	}
 
 	[Theory]
