@@ -61,7 +61,7 @@ public class EnemigoNube : MonoBehaviour
 		{
 			transform.position = transform.position = new Vector3(transform.position.x, player.transform.position.y + altura, transform.position.z);
 		}
-		// At exactly alturanivel both branches run and this one wins, so the saved height is used.
+		// At exactly alturanivel both branches run and this one wins, so the start height is used.
 		if (player.transform.position.y <= alturanivel)
 		{
 			transform.position = transform.position = new Vector3(transform.position.x, alturaInicio, transform.position.z);
