@@ -20,13 +20,12 @@ public class BallBouncer : MonoBehaviour {
     /// </summary>
     public void OnCollisionEnter(Collision obj)
     {
-        bool perroo = true;
         if (obj.gameObject.tag == "Barrera")
         {
 
 	        // izquierda picks the direction: true sends the ball along +aceleracion, false along
 	        // -aceleracion, and each hit toggles it.
-	        if(izquierda == perroo){
+	        if(izquierda == true){
 	        
 	            rigidbody.velocity = new Vector3(aceleracionx, aceleraciony, aceleracionz);
 	            x = -x;
@@ -52,7 +51,7 @@ public class BallBouncer : MonoBehaviour {
         if (obj.gameObject.tag == "Caja")
         {
 	
-	        if(izquierda == perroo){
+	        if(izquierda == true){
 	        
 	            rigidbody.velocity = new Vector3(aceleracionx, aceleraciony, aceleracionz);
 	            x = -x;

@@ -47,7 +47,6 @@ public class EnemigoAgua : MonoBehaviour {
 	}
 	
 	void OnCollisionEnter(Collision obj) {
-		bool a = true;
 		if(obj.gameObject.tag == "Player"){
 				
 			counter2 = 0;
@@ -71,7 +70,7 @@ public class EnemigoAgua : MonoBehaviour {
 		}
 		
 		if (obj.gameObject.tag == "Barrera") {
-			if (izquierda == a) {
+			if (izquierda == true) {
 				rigidbody.velocity = new Vector3 (aceleracion, 0, 0);
 				// Negating x reverses the constant force applied in FixedUpdate, so the push
 				// follows the new heading.
@@ -89,7 +88,7 @@ public class EnemigoAgua : MonoBehaviour {
 				
 		}
 		if (obj.gameObject.tag == "Caja") {
-			if (izquierda == a) {
+			if (izquierda == true) {
 				rigidbody.velocity = new Vector3 (aceleracion, 0, 0);
 				x=-x;
 				transform.localScale = new Vector3 (-1.5f, 1.5f, 1.5f);

@@ -65,14 +65,13 @@ public class EnemigoBoss : MonoBehaviour {
 	}
 	
 	IEnumerator OnCollisionEnter(Collision obj) {
-		bool a=true;
 		if(obj.gameObject.tag == "Player"){
 
 			counter2 = 0;
 			golpes--;
 			// Each hit adds 2 to the force magnitude in the current heading, so the boss speeds up
 			// as it loses health.
-			if(izquierda == a)
+			if(izquierda == true)
 				x-= 2;
 			if(!izquierda)
 				x+= 2;
@@ -119,7 +118,7 @@ public class EnemigoBoss : MonoBehaviour {
 		}
 		
 		if (obj.gameObject.tag == "Barrera") {
-			if (izquierda == a) {
+			if (izquierda == true) {
 				rigidbody.velocity = new Vector3 (aceleracion, 0, 0);
 				x=-x;
 				transform.localScale = new Vector3 (-1.5f, 1.5f, 1.5f);
@@ -135,7 +134,7 @@ public class EnemigoBoss : MonoBehaviour {
 			
 		}
 		if (obj.gameObject.tag == "Caja") {
-			if (izquierda == a) {
+			if (izquierda == true) {
 				rigidbody.velocity = new Vector3 (aceleracion, 0, 0);
 				x=-x;
 				// Crate turns use the larger 3.75 scale while barrier turns use 1.5, so size

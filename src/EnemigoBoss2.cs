@@ -73,7 +73,6 @@ public class EnemigoBoss2 : MonoBehaviour {
 	}
 	
 	IEnumerator OnCollisionEnter(Collision obj) {
-		bool a=true;
 		if(obj.gameObject.tag == "Player"){
 			
 			counter2 = 0;
@@ -82,7 +81,7 @@ public class EnemigoBoss2 : MonoBehaviour {
 			DisparoEnemigo.speed += 3;
 			DisparoEnemigo.spawnRate-= 0.3f;
 			golpes--;
-			if(izquierda == a)
+			if(izquierda == true)
 				x-= 2;
 			if(!izquierda)
 				x+= 2;
@@ -121,7 +120,7 @@ public class EnemigoBoss2 : MonoBehaviour {
 		}
 		
 		if (obj.gameObject.tag == "Barrera") {
-			if (izquierda == a) {
+			if (izquierda == true) {
 				rigidbody.velocity = new Vector3 (aceleracion, 0, 0);
 				x=-x;
 				transform.localScale = new Vector3 (-1.5f, 1.5f, 1.5f);
@@ -137,7 +136,7 @@ public class EnemigoBoss2 : MonoBehaviour {
 			
 		}
 		if (obj.gameObject.tag == "Caja") {
-			if (izquierda == a) {
+			if (izquierda == true) {
 				rigidbody.velocity = new Vector3 (aceleracion, 0, 0);
 				x=-x;
 				transform.localScale = new Vector3 (-1.5f, 1.5f, 1.5f);

@@ -97,7 +97,6 @@ public class EnemigoBoss3 : MonoBehaviour {
 	}
 	
 	IEnumerator OnCollisionEnter(Collision obj) {
-		bool a=true;
 		if(obj.gameObject.tag == "Player"){
 			
 			counter2 = 0;
@@ -106,7 +105,7 @@ public class EnemigoBoss3 : MonoBehaviour {
 			DisparoEnemigo.speed += 2;
 			DisparoEnemigo.spawnRate-= 0.2f;
 			golpes--;
-			if(izquierda == a)
+			if(izquierda == true)
 				x-= 2;
 			if(!izquierda)
 				x+= 2;
@@ -145,7 +144,7 @@ public class EnemigoBoss3 : MonoBehaviour {
 		}
 		
 		if (obj.gameObject.tag == "Barrera") {
-			if (izquierda == a) {
+			if (izquierda == true) {
 				rigidbody.velocity = new Vector3 (aceleracion, 0, 0);
 				x=-x;
 				transform.localScale = new Vector3 (-1.5f, 1.5f, 1.5f);
@@ -161,7 +160,7 @@ public class EnemigoBoss3 : MonoBehaviour {
 			
 		}
 		if (obj.gameObject.tag == "Caja") {
-			if (izquierda == a) {
+			if (izquierda == true) {
 				rigidbody.velocity = new Vector3 (aceleracion, 0, 0);
 				x=-x;
 				transform.localScale = new Vector3 (-1.5f, 1.5f, 1.5f);

@@ -38,13 +38,12 @@ public class EnemigoExpulsar : MonoBehaviour {
 	}
 	
 	void SpawnEgg () {
-		bool asdf= true;
 		Rigidbody rocketInstance = null;
 		Rigidbody rocketInstance2 = rocketInstance;
 		Rigidbody rocketInstance3 = rocketInstance;
 		// The middle projectile is always created; the side pair only exists when parado is true.
 		rocketInstance = Instantiate(rocketPrefab, barrelEnd.position, barrelEnd.rotation) as Rigidbody;
-		if(parado == asdf){
+		if(parado == true){
 			rocketInstance2 = Instantiate(rocketPrefab, barrelEnd.position, barrelEnd.rotation) as Rigidbody;
 			// Side shots get mirrored lateral forces, e.g. lateral 5 and projectil 20 give (50,
 			// 200) and (-50, 200).
@@ -53,7 +52,7 @@ public class EnemigoExpulsar : MonoBehaviour {
 			rocketInstance3.AddForce(new Vector3 (-(lateral * 10), (projectil * 10), 0));
 		}
 		// Both branches push straight up, so the heading does not change the middle shot.
-		if(izquierda == asdf)
+		if(izquierda == true)
 			rocketInstance.AddForce(new Vector3 (0, (projectil * 10), 0));
 		if(!izquierda)
 			rocketInstance.AddForce(new Vector3 (0, (projectil * 10), 0));
@@ -102,7 +101,6 @@ public class EnemigoExpulsar : MonoBehaviour {
 	}
 	
 	void OnCollisionEnter(Collision obj) {
-		bool a = true;
 		if(obj.gameObject.tag == "Player"){
 			
 			golpes--;
@@ -132,7 +130,7 @@ public class EnemigoExpulsar : MonoBehaviour {
 		
 		
 		if (obj.gameObject.tag == "Barrera") {
-			if (izquierda == a) {
+			if (izquierda == true) {
 				rigidbody.velocity = new Vector3 (aceleracion, 0, 0);
 				x=-x;
 				transform.localScale = new Vector3 (-3, 3, 3);
@@ -148,7 +146,7 @@ public class EnemigoExpulsar : MonoBehaviour {
 			
 		}
 		if (obj.gameObject.tag == "Caja") {
-			if (izquierda == a) {
+			if (izquierda == true) {
 				rigidbody.velocity = new Vector3 (aceleracion, 0, 0);
 				x=-x;
 				transform.localScale = new Vector3 (-3, 3, 3);

@@ -49,11 +49,10 @@ public class EnemigoFuego : MonoBehaviour
 	/// </summary>
 	public void SpawnEgg()
 	{
-		bool left = true;
 		Rigidbody rocketInstance;
 		rocketInstance = Instantiate(rocketPrefab, barrelEnd.position, barrelEnd.rotation) as Rigidbody;
 		
-		if (izquierda == left)
+		if (izquierda == true)
 		rocketInstance.AddForce(new Vector3(-projectil, projectil * 10, 0));
 		
 		if (izquierda == false)
@@ -106,7 +105,6 @@ public class EnemigoFuego : MonoBehaviour
 	public void OnCollisionEnter(Collision obj)
 	{
 		
-		bool  left = true;
 		
 		if (obj.gameObject.tag == "Player")
 		{
@@ -135,7 +133,7 @@ public class EnemigoFuego : MonoBehaviour
 		// The else pairs with the inner facing test, so each barrier hit flips the direction once,
 		// whichever way the enemy faces.
 		if (obj.gameObject.tag == "Barrera")
-			if (izquierda == left)
+			if (izquierda == true)
 			{
 				rigidbody.velocity = new Vector3(aceleracion, 0, 0);
 				x = -x;
@@ -152,7 +150,7 @@ public class EnemigoFuego : MonoBehaviour
 		}
 		
 		if (obj.gameObject.tag == "Caja")
-			if (izquierda == left)
+			if (izquierda == true)
 			{
 				rigidbody.velocity = new Vector3(aceleracion, 0, 0);
 		  		x = -x;

@@ -55,7 +55,6 @@ public class EnemigoHistoria : MonoBehaviour
 	public void OnCollisionEnter(Collision obj)
 	{
 		
-		bool  left = true;
 		
 		if (obj.gameObject.tag == "Player")
 		{
@@ -83,7 +82,7 @@ public class EnemigoHistoria : MonoBehaviour
 			rigidbody.AddForce(new Vector3(0,salto,0));
 		
 		if (obj.gameObject.tag == "Barrera")
-			if (izquierda == left)
+			if (izquierda == true)
 		{
 			// The new velocity and the flipped x and y push the enemy diagonally back along the
 			// way it came.

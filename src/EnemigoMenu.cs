@@ -53,7 +53,6 @@ public class EnemigoMenu : MonoBehaviour
 	public void OnCollisionEnter(Collision obj)
 	{
 		
-		bool  left = true;
 		
 		if (obj.gameObject.tag == "Player")
 		{
@@ -77,7 +76,7 @@ public class EnemigoMenu : MonoBehaviour
 			rigidbody.AddForce(new Vector3(0,salto,0));
 		
 		if (obj.gameObject.tag == "Barrera")
-			if (izquierda == left)
+			if (izquierda == true)
 		{
 			rigidbody.velocity = new Vector3(aceleracion, 0, 0);
 			x = -x;
@@ -98,7 +97,7 @@ public class EnemigoMenu : MonoBehaviour
 		}
 		
 		if (obj.gameObject.tag == "Caja")
-			if (izquierda == left)
+			if (izquierda == true)
 		{
 			rigidbody.velocity = new Vector3(aceleracion, 0, 0);
 			x = -x;

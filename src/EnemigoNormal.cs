@@ -58,11 +58,10 @@ public class EnemigoNormal : MonoBehaviour
 	
 	public void SpawnEgg()
 	{
-		bool left = true;
 		Rigidbody rocketInstance;
 		rocketInstance = Instantiate(rocketPrefab, barrelEnd.position, barrelEnd.rotation) as Rigidbody;
 		
-		if (izquierda == left)
+		if (izquierda == true)
 			rocketInstance.AddForce(new Vector3(-projectil, projectil * 10, 0));
 		
 		if (izquierda == false)
@@ -72,10 +71,9 @@ public class EnemigoNormal : MonoBehaviour
 	
 	public void Update()
 	{
-		bool left = true;
 		
 		// Throws only when Spawn is true, on the same absolute-time schedule as Proximo.
-		if (Proximo < Time.time && Spawn == left) 
+		if (Proximo < Time.time && Spawn == true) 
 		{
 			
 			SpawnEgg();
@@ -143,7 +141,6 @@ public class EnemigoNormal : MonoBehaviour
 	public void OnCollisionEnter(Collision obj)
 	{
 		
-		bool  left = true;
 		
 		// Walkers use only x for their push and turns. Flyers also flip y and fall when they die.
 		if (volador == false)
@@ -179,7 +176,7 @@ public class EnemigoNormal : MonoBehaviour
 			// The else pairs with the inner facing test, so any barrier contact reverses direction
 			// and mirrors the scale.
 			if (obj.gameObject.tag == "Barrera")
-				if (izquierda == left)
+				if (izquierda == true)
 				{
 					rigidbody.velocity = new Vector3(aceleracionx, 0, 0);
 					x = -x;
@@ -196,7 +193,7 @@ public class EnemigoNormal : MonoBehaviour
 			}
 		
 			if (obj.gameObject.tag == "Caja")
-				if (izquierda == left)
+				if (izquierda == true)
 				{
 					rigidbody.velocity = new Vector3(aceleracionx, 0, 0);
 					x = -x;
@@ -250,7 +247,7 @@ public class EnemigoNormal : MonoBehaviour
 				rigidbody.AddForce(new Vector3(0,salto,0));
 		
 			if (obj.gameObject.tag == "Barrera")
-				if (izquierda == left)
+				if (izquierda == true)
 				{
 					// The velocity is reset along both axes, and x and y are negated together to
 					// keep the diagonal path consistent.
@@ -271,7 +268,7 @@ public class EnemigoNormal : MonoBehaviour
 			}
 		
 			if (obj.gameObject.tag == "Caja")
-				if (izquierda == left)
+				if (izquierda == true)
 				{
 					rigidbody.velocity = new Vector3(aceleracionx, aceleraciony, 0);
 					x = -x;

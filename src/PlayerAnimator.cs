@@ -36,8 +36,7 @@ public class PlayerAnimator : MonoBehaviour {
 	
 	// Update is called once per frame
 	void  Update (){
-		bool active = true;
-		if (Activo == active)
+		if (Activo == true)
 		{
 			// At frameSpeed 10 the counter gains 10 per second, so each walk frame lasts about 0.1
 			// s and one two-frame cycle about 0.2 s.

@@ -24,8 +24,7 @@ public class PlayerAnimatorMenu : MonoBehaviour {
 	
 	// Update is called once per frame
 	void  Update (){
-		bool active = true;
-		if (Activo == active)
+		if (Activo == true)
 		{
 			// At frameSpeed 6 each counter unit is about 1/6 s, so the 54-unit loop takes about 9
 			// s.
