@@ -53,10 +53,10 @@ public class DisparoEnemigo : MonoBehaviour
 		{
 			Quaternion to = Quaternion.LookRotation(Player.position - transform.position);
 			transform.rotation = Quaternion.Slerp(transform.rotation, to, damp * Time.deltaTime);
-			transform.Translate(0f, 0f, (float)velocidadePerseguidor * Time.deltaTime);
+			transform.Translate(0f, 0f, velocidadePerseguidor * Time.deltaTime);
 			// Fires once Time.time passes Proximo, so with the default of 2 the first shot comes
 			// no earlier than two seconds in.
-			if (!(Proximo >= Time.time))
+			if (Proximo < Time.time)
 			{
 				SpawnEgg();
 				Proximo = Time.time + spawnRate;

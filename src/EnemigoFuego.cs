@@ -94,11 +94,11 @@ public class EnemigoFuego : MonoBehaviour
 		
 		// counter2 starts at 2 so nothing flashes at spawn. A hit resets it to 0, and imagen3
 		// shows until it reaches 1, which is about 1/6 s at frameSpeed 6.
-		if (!(counter2 >= 1))
+		if (counter2 < 1)
 			this.renderer.material.mainTexture = imagen3;
 		
 		// counter3 starts at 8 and is reset to 0 on death, giving 8/6 ≈ 1.3 s of imagen3.
-		if (!(counter3 >= 8))
+		if (counter3 < 8)
 			this.renderer.material.mainTexture = imagen3;
 	}
 		

@@ -48,7 +48,7 @@ public class EnemigoHistoria : MonoBehaviour
 		
 			// A hit resets counter2, and imagen3 then overrides the walk cycle until counter2
 			// reaches 1.
-			if (!(counter2 >= 1))
+			if (counter2 < 1)
 				this.renderer.material.mainTexture = imagen3;
 	}
 		

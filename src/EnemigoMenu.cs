@@ -46,7 +46,7 @@ public class EnemigoMenu : MonoBehaviour
 				counter = 0;
 		
 			// counter2 starts at 2 so the hit frame stays hidden until the first player contact.
-			if (!(counter2 >= 1))
+			if (counter2 < 1)
 				this.renderer.material.mainTexture = imagen3;
 	}
 		

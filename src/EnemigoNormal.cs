@@ -102,7 +102,7 @@ public class EnemigoNormal : MonoBehaviour
 			}
 			
 			// The hit flash lasts until counter2 reaches 2, which is about 1/3 s at frameSpeed 6.
-			if (!(counter2 >= 2))
+			if (counter2 < 2)
 					this.renderer.material.mainTexture = GolpeCasco;
 			
 			if (counter > 2)
@@ -125,7 +125,7 @@ public class EnemigoNormal : MonoBehaviour
 					this.renderer.material.mainTexture = Normal2;
 			}
 			
-			if (!(counter2 >= 2))
+			if (counter2 < 2)
 				this.renderer.material.mainTexture = GolpeNormal;
 			
 			if (counter > 2)
@@ -133,7 +133,7 @@ public class EnemigoNormal : MonoBehaviour
 			
 			// counter3 starts at 8 and is reset to 0 on death, so GolpeNormal stays for about 1.3
 			// s while the body waits to be destroyed.
-			if (!(counter3 >= 8))
+			if (counter3 < 8)
 				this.renderer.material.mainTexture = GolpeNormal;
 		}
 	}

@@ -31,7 +31,7 @@ public class PlayerControls : MonoBehaviour
         // With frameSpeed 6 it passes 15 after 2.5 s of standing still, which hands over to
         // PlayerAnimatorMenu. Any horizontal motion resets it and gives control back to
         // PlayerAnimator.
-        if (counter <= ((float)15))
+        if (counter <= 15)
         {
             PlayerAnimatorMenu.Activo = false;
             PlayerAnimator.Activo = true;
@@ -55,7 +55,7 @@ public class PlayerControls : MonoBehaviour
                     {
                         // Opposite horizontal speed is dropped to zero first, so turning around is
                         // immediate rather than a slow deceleration.
-                        if (rigidbody.velocity.x > ((float)0))
+                        if (rigidbody.velocity.x > 0)
                         {
                             rigidbody.velocity = new Vector3(0, rigidbody.velocity.y, rigidbody.velocity.z);
                         }
@@ -74,7 +74,7 @@ public class PlayerControls : MonoBehaviour
                     {
                         if (touch.position.y < (Screen.height / 3))
                         {
-                            if (rigidbody.velocity.x < ((float)0))
+                            if (rigidbody.velocity.x < 0)
                             {
                                 rigidbody.velocity = new Vector3(0, rigidbody.velocity.y, rigidbody.velocity.z);
                             }
@@ -112,7 +112,7 @@ public class PlayerControls : MonoBehaviour
                         // 0.5 left, 0.5 right and the centre. The first three look for "terrain"
                         // and the last three for "Caja". Raycast reports only the nearest
                         // collider, so a ray whose nearest hit has another tag gives no jump.
-                        if (Physics.Raycast(transform.position - new Vector3(0.5f, 0.25f, (float)0), new Vector3((float)0, (float)(-1), (float)0), out hit))
+                        if (Physics.Raycast(transform.position - new Vector3(0.5f, 0.25f, 0), new Vector3(0, -1, 0), out hit))
                         {
                             if (hit.transform.tag == "terrain")
                             {
@@ -133,7 +133,7 @@ public class PlayerControls : MonoBehaviour
                                 }
                             }
                         }
-                        if (Physics.Raycast(transform.position - new Vector3((float)-0.5, (float)0.25, (float)0), new Vector3((float)0, (float)(-1), (float)0), out hit))
+                        if (Physics.Raycast(transform.position - new Vector3(-0.5f, 0.25f, 0), new Vector3(0, -1, 0), out hit))
                         {
                             if (hit.transform.tag == "terrain")
                             {
@@ -148,7 +148,7 @@ public class PlayerControls : MonoBehaviour
                                 }
                             }
                         }
-                        if (Physics.Raycast(transform.position - new Vector3((float)0, (float)0.25, (float)0), new Vector3((float)0, (float)(-1), (float)0), out hit))
+                        if (Physics.Raycast(transform.position - new Vector3(0, 0.25f, 0), new Vector3(0, -1, 0), out hit))
                         {
                             if (hit.transform.tag == "terrain")
                             {
@@ -163,7 +163,7 @@ public class PlayerControls : MonoBehaviour
                                 }
                             }
                         }
-                        if (Physics.Raycast(transform.position - new Vector3((float)0, (float)0.25, (float)0), new Vector3((float)0, (float)(-1), (float)0), out hit))
+                        if (Physics.Raycast(transform.position - new Vector3(0, 0.25f, 0), new Vector3(0, -1, 0), out hit))
                         {
                             if (hit.transform.tag == "Caja")
                             {
@@ -178,7 +178,7 @@ public class PlayerControls : MonoBehaviour
                                 }
                             }
                         }
-                        if (Physics.Raycast(transform.position - new Vector3(0.5f, 0.25f, (float)0), new Vector3((float)0, (float)(-1), (float)0), out hit))
+                        if (Physics.Raycast(transform.position - new Vector3(0.5f, 0.25f, 0), new Vector3(0, -1, 0), out hit))
                         {
                             if (hit.transform.tag == "Caja")
                             {
@@ -193,7 +193,7 @@ public class PlayerControls : MonoBehaviour
                                 }
                             }
                         }
-                        if (Physics.Raycast(transform.position - new Vector3((float)-0.5, (float)0.25, (float)0), new Vector3((float)0, (float)(-1), (float)0), out hit))
+                        if (Physics.Raycast(transform.position - new Vector3(-0.5f, 0.25f, 0), new Vector3(0, -1, 0), out hit))
                         {
                             if (hit.transform.tag == "Caja")
                             {
@@ -236,13 +236,13 @@ public class PlayerControls : MonoBehaviour
                         // Extra lift is applied while the jump zone is held and the centre ray
                         // finds something more than 0.74 below. No tag is checked, and with
                         // nothing below at all no force is applied.
-                        if (Physics.Raycast(transform.position - new Vector3((float)0, (float)0.25, (float)0), new Vector3((float)0, (float)(-1), (float)0), out hit))
+                        if (Physics.Raycast(transform.position - new Vector3(0, 0.25f, 0), new Vector3(0, -1, 0), out hit))
                         {
                             if (hit.distance > 0.74f)
                             {
                                 // Applied every physics step, so the total lift grows with how
                                 // long the touch is held.
-                                rigidbody.AddForce((float)0, propulsion, (float)0);
+                                rigidbody.AddForce(0, propulsion, 0);
                             }
                         }
                     }

@@ -37,7 +37,7 @@ public class PlayerControls1 : MonoBehaviour
                     {
                         // Opposite horizontal speed is cleared first, so a change of direction
                         // takes effect immediately.
-                        if (rigidbody.velocity.x > ((float)0))
+                        if (rigidbody.velocity.x > 0)
                         {
                             rigidbody.velocity = new Vector3(0, rigidbody.velocity.y, rigidbody.velocity.z);
                         }
@@ -56,7 +56,7 @@ public class PlayerControls1 : MonoBehaviour
                     {
                         if (touch.position.y < (Screen.height / 3))
                         {
-                            if (rigidbody.velocity.x < ((float)0))
+                            if (rigidbody.velocity.x < 0)
                             {
                                 rigidbody.velocity = new Vector3(0, rigidbody.velocity.y, rigidbody.velocity.z);
                             }
@@ -93,7 +93,7 @@ public class PlayerControls1 : MonoBehaviour
                         // 0.5 left, 0.5 right and the centre. The first three look for "terrain"
                         // and the last three for "Caja". Raycast returns only the nearest
                         // collider, so a ray whose nearest hit carries another tag gives no jump.
-                        if (Physics.Raycast(transform.position - new Vector3(0.5f, 0.25f, (float)0), new Vector3((float)0, (float)(-1), (float)0), out hit))
+                        if (Physics.Raycast(transform.position - new Vector3(0.5f, 0.25f, 0), new Vector3(0, -1, 0), out hit))
                         {
                             if (hit.transform.tag == "terrain")
                             {
@@ -113,7 +113,7 @@ public class PlayerControls1 : MonoBehaviour
                                 }
                             }
                         }
-                        if (Physics.Raycast(transform.position - new Vector3((float)-0.5, (float)0.25, (float)0), new Vector3((float)0, (float)(-1), (float)0), out hit))
+                        if (Physics.Raycast(transform.position - new Vector3(-0.5f, 0.25f, 0), new Vector3(0, -1, 0), out hit))
                         {
                             if (hit.transform.tag == "terrain")
                             {
@@ -128,7 +128,7 @@ public class PlayerControls1 : MonoBehaviour
                                 }
                             }
                         }
-                        if (Physics.Raycast(transform.position - new Vector3((float)0, (float)0.25, (float)0), new Vector3((float)0, (float)(-1), (float)0), out hit))
+                        if (Physics.Raycast(transform.position - new Vector3(0, 0.25f, 0), new Vector3(0, -1, 0), out hit))
                         {
                             if (hit.transform.tag == "terrain")
                             {
@@ -143,7 +143,7 @@ public class PlayerControls1 : MonoBehaviour
                                 }
                             }
                         }
-                        if (Physics.Raycast(transform.position - new Vector3((float)0, (float)0.25, (float)0), new Vector3((float)0, (float)(-1), (float)0), out hit))
+                        if (Physics.Raycast(transform.position - new Vector3(0, 0.25f, 0), new Vector3(0, -1, 0), out hit))
                         {
                             if (hit.transform.tag == "Caja")
                             {
@@ -158,7 +158,7 @@ public class PlayerControls1 : MonoBehaviour
                                 }
                             }
                         }
-                        if (Physics.Raycast(transform.position - new Vector3(0.5f, 0.25f, (float)0), new Vector3((float)0, (float)(-1), (float)0), out hit))
+                        if (Physics.Raycast(transform.position - new Vector3(0.5f, 0.25f, 0), new Vector3(0, -1, 0), out hit))
                         {
                             if (hit.transform.tag == "Caja")
                             {
@@ -173,7 +173,7 @@ public class PlayerControls1 : MonoBehaviour
                                 }
                             }
                         }
-                        if (Physics.Raycast(transform.position - new Vector3((float)-0.5, (float)0.25, (float)0), new Vector3((float)0, (float)(-1), (float)0), out hit))
+                        if (Physics.Raycast(transform.position - new Vector3(-0.5f, 0.25f, 0), new Vector3(0, -1, 0), out hit))
                         {
                             if (hit.transform.tag == "Caja")
                             {
@@ -211,13 +211,13 @@ public class PlayerControls1 : MonoBehaviour
                         // Extra lift is applied while the jump zone is held and the centre ray
                         // finds something farther than 0.74 below. No tag is checked here, and if
                         // the ray hits nothing no force is applied.
-                        if (Physics.Raycast(transform.position - new Vector3((float)0, (float)0.25, (float)0), new Vector3((float)0, (float)(-1), (float)0), out hit))
+                        if (Physics.Raycast(transform.position - new Vector3(0, 0.25f, 0), new Vector3(0, -1, 0), out hit))
                         {
                             if (hit.distance > 0.74f)
                             {
                                 // Added once per physics step with the default force mode, so the
                                 // total lift scales with hold time.
-                                rigidbody.AddForce((float)0, propulsion, (float)0);
+                                rigidbody.AddForce(0, propulsion, 0);
                             }
                         }
                     }
