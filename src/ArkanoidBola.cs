@@ -34,7 +34,7 @@ public class ArkanoidBola : MonoBehaviour {
         if (rigidbody2D.velocity.x < 0)
         {
             Vector2 nuevaVelocidad = rigidbody2D.velocity;
-            nuevaVelocidad.x = rigidbody2D.velocity.x + -fuerza;
+            nuevaVelocidad.x = rigidbody2D.velocity.x - fuerza;
             rigidbody2D.velocity = nuevaVelocidad;
         }
         if (rigidbody2D.velocity.y > 0)
@@ -46,7 +46,7 @@ public class ArkanoidBola : MonoBehaviour {
         if (rigidbody2D.velocity.y < 0)
         {
             Vector2 nuevaVelocidad = rigidbody2D.velocity;
-            nuevaVelocidad.y = rigidbody2D.velocity.y + -fuerza;
+            nuevaVelocidad.y = rigidbody2D.velocity.y - fuerza;
             rigidbody2D.velocity = nuevaVelocidad;
         }
 	}

@@ -39,8 +39,8 @@ public class EnemigoExpulsar : MonoBehaviour {
 	
 	void SpawnEgg () {
 		Rigidbody rocketInstance = null;
-		Rigidbody rocketInstance2 = rocketInstance;
-		Rigidbody rocketInstance3 = rocketInstance;
+		Rigidbody rocketInstance2 = null;
+		Rigidbody rocketInstance3 = null;
 		// The middle projectile is always created; the side pair only exists when parado is true.
 		rocketInstance = Instantiate(rocketPrefab, barrelEnd.position, barrelEnd.rotation) as Rigidbody;
 		if(parado == true){

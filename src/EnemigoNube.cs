@@ -49,22 +49,22 @@ public class EnemigoNube : MonoBehaviour
 		// enemy at 5, the enemy snaps to 7.
 		if (player.transform.position.x >= transform.position.x + deadZone)
 		{
-			transform.position = transform.position = new Vector3(player.transform.position.x - deadZone, transform.position.y, transform.position.z);
+			transform.position = new Vector3(player.transform.position.x - deadZone, transform.position.y, transform.position.z);
 			derecha = true;
 		}
 		if (player.transform.position.x <= transform.position.x - deadZone)
 		{
-			transform.position = transform.position = new Vector3(player.transform.position.x + deadZone, transform.position.y, transform.position.z);
+			transform.position = new Vector3(player.transform.position.x + deadZone, transform.position.y, transform.position.z);
 			izquierda = true;
 		}
 		if (player.transform.position.y >= alturanivel)
 		{
-			transform.position = transform.position = new Vector3(transform.position.x, player.transform.position.y + altura, transform.position.z);
+			transform.position = new Vector3(transform.position.x, player.transform.position.y + altura, transform.position.z);
 		}
 		// At exactly alturanivel both branches run and this one wins, so the start height is used.
 		if (player.transform.position.y <= alturanivel)
 		{
-			transform.position = transform.position = new Vector3(transform.position.x, alturaInicio, transform.position.z);
+			transform.position = new Vector3(transform.position.x, alturaInicio, transform.position.z);
 		}
 		if (izquierda == true)
 		{

@@ -256,12 +256,4 @@ public class PlayerControls : MonoBehaviour
         // Advances the idle counter by one step of the current frame delta.
         counter += Time.deltaTime * frameSpeed;
     }
-
-    public PlayerControls()
-    {
-    }
-
-    static PlayerControls()
-    {
-    }
 }

@@ -238,8 +238,4 @@ public class PlayerControls1 : MonoBehaviour
         walkSpeed = 14f;
         jumpHeight = 8f;
     }
-
-    static PlayerControls1()
-    {
-    }
 }
