@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang;
 
 /// <summary>
 /// Shows the candy count by enabling exactly one of sixty-one display objects, cero through

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang;
 
 /// <summary>
 /// Uses the same pattern as the candy counter, but reads MostrarEstrellas.Estrellitas and has 101
