@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 12: the Arkanoid minigame.</summary>
+/// <summary>The Arkanoid minigame.</summary>
 public class ArkanoidMinigame : Scene
 {
 	readonly GameObject paddle, ball;

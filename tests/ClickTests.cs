@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 14: the objects a click acts on.</summary>
+/// <summary>The objects a click acts on.</summary>
 public class ClickableObjects : Scene
 {
 	public ClickableObjects() => MainCamera();
@@ -66,7 +66,7 @@ public class ClickableObjects : Scene
 	}
 }
 
-/// <summary>Job 15: the pause menu.</summary>
+/// <summary>The pause menu.</summary>
 public class PauseMenu : Scene
 {
 	[Fact]

@@ -25,7 +25,7 @@ public abstract class EnemyScene : Scene
 	}
 }
 
-/// <summary>Job 8: the patrolling enemies.</summary>
+/// <summary>The patrolling enemies.</summary>
 public class PatrollingEnemies : EnemyScene
 {
 	public static TheoryData<Type, string, string, string> Walkers => new TheoryData<Type, string, string, string>
@@ -129,7 +129,7 @@ public class PatrollingEnemies : EnemyScene
 	}
 }
 
-/// <summary>Job 9: the enemies that shoot.</summary>
+/// <summary>The enemies that shoot.</summary>
 public class ShootingEnemies : EnemyScene
 {
 	[Fact]
@@ -196,7 +196,7 @@ public class ShootingEnemies : EnemyScene
 	}
 }
 
-/// <summary>Job 11: the three bosses.</summary>
+/// <summary>The three bosses.</summary>
 public class Bosses : EnemyScene
 {
 	static GameObject Boss(Type type)

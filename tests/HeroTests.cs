@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 1: the hero's touch controls.</summary>
+/// <summary>The hero's touch controls.</summary>
 public class HeroTouchControls : Scene
 {
 	static readonly Vector2 WalkLeft = new Vector2(100, 300), WalkRight = new Vector2(300, 300), Jump = new Vector2(900, 300);
@@ -99,7 +99,7 @@ public class HeroTouchControls : Scene
 	}
 }
 
-/// <summary>Job 2: the hero's sprite animation.</summary>
+/// <summary>The hero's sprite animation.</summary>
 public class HeroSpriteAnimation : Scene
 {
 	static GameObject Hero<T>() where T : Component, new()
@@ -157,7 +157,7 @@ public class HeroSpriteAnimation : Scene
 	}
 }
 
-/// <summary>Job 3: the menu's and the shop's hero loops.</summary>
+/// <summary>The menu's and the shop's hero loops.</summary>
 public class MenuAndShopHeroLoops : Scene
 {
 	static GameObject Hero<T>() where T : Component, new()

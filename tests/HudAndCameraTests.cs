@@ -3,7 +3,7 @@ using System.Reflection;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 6: the candy and star counters.</summary>
+/// <summary>The candy and star counters.</summary>
 public class HudCounters : Scene
 {
 	static string[] Showing(Component counter) => counter.GetType().GetFields()
@@ -40,7 +40,7 @@ public class HudCounters : Scene
 	}
 }
 
-/// <summary>Job 7: the camera following the hero.</summary>
+/// <summary>The camera following the hero.</summary>
 public class CameraFollowing : Scene
 {
 	readonly GameObject camera;
@@ -91,7 +91,7 @@ public class CameraFollowing : Scene
 	}
 }
 
-/// <summary>Job 10: the enemies that chase the hero.</summary>
+/// <summary>The enemies that chase the hero.</summary>
 public class ChasingEnemies : Scene
 {
 	[Fact]

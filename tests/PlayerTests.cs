@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 4: the hero's pickups and hazards.</summary>
+/// <summary>The hero's pickups and hazards.</summary>
 public class HeroPickupsAndHazards : Scene
 {
 	GameObject hero;
@@ -163,7 +163,7 @@ public class HeroPickupsAndHazards : Scene
 	}
 }
 
-/// <summary>Job 5: the shared life count.</summary>
+/// <summary>The shared life count.</summary>
 public class Lives : Scene
 {
 	[Fact]

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 17: the level's props.</summary>
+/// <summary>The level's props.</summary>
 public class LevelProps : Scene
 {
 	[Fact]
@@ -95,7 +95,7 @@ public class LevelProps : Scene
 	}
 }
 
-/// <summary>Job 18: the cutscenes.</summary>
+/// <summary>The cutscenes.</summary>
 public class Cutscenes : Scene
 {
 	static GameObject Actor<T>(out T script) where T : Component, new()
@@ -183,7 +183,7 @@ public class Cutscenes : Scene
 	}
 }
 
-/// <summary>Job 19: the visual effects.</summary>
+/// <summary>The visual effects.</summary>
 public class VisualEffects : Scene
 {
 	[Fact]

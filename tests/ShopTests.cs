@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 16: the costume shop.</summary>
+/// <summary>The costume shop.</summary>
 public class CostumeShop : Scene
 {
 	public CostumeShop() => MainCamera();

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 13: the trigger zones.</summary>
+/// <summary>The trigger zones.</summary>
 public class TriggerZones : Scene
 {
 	static GameObject Zone<T>(out T script, params object[] fields) where T : Component
