@@ -94,11 +94,11 @@ public class PlayerControls : MonoBehaviour
         }
         if (Input.touchCount > 0)
         {
-            foreach (Touch touch2 in Input.touches)
+            foreach (Touch touch in Input.touches)
             {
-                if (touch2.position.x > (Screen.width / 2))
+                if (touch.position.x > (Screen.width / 2))
                 {
-                    if (touch2.position.y < (Screen.height / 3))
+                    if (touch.position.y < (Screen.height / 3))
                     {
                         // A lone jump finger touches no movement zone, so horizontal speed is
                         // cleared here to stop drifting. Walking while jumping needs a second
@@ -222,11 +222,11 @@ public class PlayerControls : MonoBehaviour
             counter = 0;
         if (Input.touchCount > 0)
         {
-            foreach (Touch touch3 in Input.touches)
+            foreach (Touch touch in Input.touches)
             {
-                if (touch3.position.x > (Screen.width / 2))
+                if (touch.position.x > (Screen.width / 2))
                 {
-                    if (touch3.position.y < (Screen.height / 3))
+                    if (touch.position.y < (Screen.height / 3))
                     {
                         if (Input.touchCount == 1)
                         {

@@ -75,11 +75,11 @@ public class PlayerControls1 : MonoBehaviour
         }
         if (Input.touchCount > 0)
         {
-            foreach (Touch touch2 in Input.touches)
+            foreach (Touch touch in Input.touches)
             {
-                if (touch2.position.x > (Screen.width / 2))
+                if (touch.position.x > (Screen.width / 2))
                 {
-                    if (touch2.position.y < (Screen.height / 3))
+                    if (touch.position.y < (Screen.height / 3))
                     {
                         // A single touch in the jump zone means no movement zone is pressed, so
                         // horizontal speed is zeroed to stop drifting. Moving while jumping needs
