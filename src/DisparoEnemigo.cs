@@ -42,8 +42,8 @@ public class DisparoEnemigo : MonoBehaviour
 
 	public void SpawnEgg()
 	{
-		Rigidbody rigidbody = (Rigidbody)UnityEngine.Object.Instantiate(projectile, transform.position, Player.rotation);
-		rigidbody.velocity = transform.TransformDirection(new Vector3(0f, 0f, speed));
+		Rigidbody disparo = (Rigidbody)UnityEngine.Object.Instantiate(projectile, transform.position, Player.rotation);
+		disparo.velocity = transform.TransformDirection(new Vector3(0f, 0f, speed));
 	}
 
 	public void Update()
